@@ -19,6 +19,7 @@ namespace CalculationE
             CalcOutput,
             ControlStructure,
             Error,
+            Help,
             /// <summary>
             /// Use when an element carries no category.
             /// </summary>
