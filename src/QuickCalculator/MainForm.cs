@@ -475,6 +475,11 @@ namespace QuickCalculator
                 {
 
                 }
+                // Show script message
+                else if (calcResult.GetOutputType() == CalculationE.OutputElement.OutputType.ScriptMSG)
+                {
+                    Add_Calc_List_Entry(calcResult.GetMsg());
+                }
                 // Show helper
                 else if (calcResult.GetOutputType() == CalculationE.OutputElement.OutputType.Help)
                 {
