@@ -1056,9 +1056,10 @@ namespace CalculationE
                 }
             }
 
-            // Starts at 1 because index 0 was handled above. It needs two elements after i, and
-            // since removals shorten the list the bound is re-read each pass.
-            for (int i = 1; i < (list.Count-2); i++)
+            // Starts at 0, so a sign after a function at the start, as in "abs(-3)", is folded too.
+            // It needs two elements after i, and since removals shorten the list the bound is
+            // re-read each pass.
+            for (int i = 0; i < (list.Count-2); i++)
             {
                 if (list[i + 1].NestedLevel == list[i + 2].NestedLevel)
                 {

@@ -465,7 +465,8 @@ namespace CalculationE
             //add missing multiplication signs
             CalcEngine.Add_Multiplication_Signs(tempList);
 
-            CalculationElement rEl = CalcEngine.Calc_Recursion(tempList);
+            // The value takes the function's place, as a standard function's value does.
+            CalculationElement rEl = new CalculationElement(CalcEngine.Calc_Recursion(tempList), fct.NestedLevel);
             if (fct.Sign() == -1.0)
             {
                 rEl = rEl.Negate();
