@@ -463,10 +463,9 @@ namespace CalculationE
         private static Boolean StrEqualsTrue (string inStr)
         {
             // Only these exact strings count as false, and they match what formatOutput gives for
-            // zero in the Decimal, Binary, Octal and Hex formats ("0", "0b00000000", "0o0",
-            // "0x00"). Every other result string counts as true, including a zero in Exponential
-            // format and "-0".
-            if (inStr == "0" || inStr == "0b00000000" || inStr == "0o0" || inStr == "0x00" || inStr == "false")
+            // zero in the Decimal, Binary, Octal, Hex and Exponential formats ("0", "0b00000000",
+            // "0o0", "0x00", "0E+0"). Every other result string counts as true, including "-0".
+            if (inStr == "0" || inStr == "0b00000000" || inStr == "0o0" || inStr == "0x00" || inStr == "0E+0" || inStr == "false")
             {
                 return false;
             }
@@ -550,7 +549,9 @@ namespace CalculationE
                             {
                                 try
                                 {
-                                    i = FindNextIfEl(inStr, i);
+                                    // Minus one because the for loop's i++ then lands on the
+                                    // elseif, else or endif line itself, so an elseif is tested.
+                                    i = FindNextIfEl(inStr, i) - 1;
                                 }
                                 catch (Exception)
                                 {
@@ -581,7 +582,7 @@ namespace CalculationE
                             {
                                 try
                                 {
-                                    i = FindNextIfEl(inStr,i);
+                                    i = FindNextIfEl(inStr,i) - 1;
                                 }
                                 catch (Exception)
                                 {
