@@ -382,8 +382,8 @@ namespace CalculationE
 
         public static string Get_Function_Parameter(int Index)
         {
-            // Uses the parameter element's Index as a variable index.
-            return CalcVariables.Get_Var_Name(calcFcts[Index].parameter.Index);
+            // The parameter's name as the function prints it.
+            return calcFcts[Index].parameter.ToString();
         }
 
         /// <summary>
