@@ -1648,10 +1648,12 @@ namespace CalculationE
                     calcStr = CalcEngine.Refine_Calc_String(inputStr.Substring(assignmentPos + 1).Trim());
                     double setVar = 0.0;
                     // The right side is evaluated through Calc_Main and parsed back from its
-                    // formatted text with the current decimal sign. The stored value is therefore
-                    // rounded to the set number of decimals. Thousands separators are allowed
-                    // because the Decimal format inserts them.
-                    assignment_fine = Double.TryParse(CalcEngine.Calc_Main(calcStr).GetMsg(),
+                    // formatted text, with 0x, 0o and 0b results turned into decimal, with the
+                    // current decimal sign. The stored value is therefore rounded to the set
+                    // number of decimals. Thousands separators are allowed because the Decimal
+                    // format inserts them. A right side that gives no number is an invalid
+                    // assignment.
+                    assignment_fine = Double.TryParse(CalcEngine.Convert_BinOctHexToDec(CalcEngine.Calc_Main(calcStr).GetMsg()),
                                                         System.Globalization.NumberStyles.AllowLeadingWhite |
                                                         System.Globalization.NumberStyles.AllowTrailingWhite |
                                                         System.Globalization.NumberStyles.AllowLeadingSign |
@@ -1660,6 +1662,7 @@ namespace CalculationE
                                                         System.Globalization.NumberStyles.AllowThousands |
                                                         System.Globalization.NumberStyles.AllowExponent,
                                                         CalcEngine.Get_Decimal_Sign().NumberFormat, out setVar);
+                    if (!assignment_fine) { throw new Exception("No number"); }
                     CalcVariables.Set_Var(varName, setVar);
                     return varName + " = " + CalcVariables.Get_Var(varName);
                 }

@@ -1,3 +1,4 @@
+using CalculationE;
 using Xunit;
 using static QuickCalculator.Tests.Shared;
 
@@ -14,6 +15,25 @@ namespace QuickCalculator.Tests
             Assert.Equal("3", Calc("x"));
             Assert.Equal("answer = 4", Calc("answer = 4"));
             Assert.Equal("8", Calc("answer*2"));
+        }
+
+        [Fact]
+        public void Assignments_store_numbers_in_every_output_format_and_refuse_the_rest()
+        {
+            Assert.Equal("Invalid assignment: y = foo", Calc("y = foo"));
+            Assert.Equal("Invalid assignment: z = 1/0", Calc("z = 1/0"));
+            try
+            {
+                CalcEngine.Set_Output_Format(CalcEngine.OutputFormat.Hexadecimal);
+                Assert.Equal("x = 31", Calc("x = 0x1F"));
+                Assert.Equal("0x20", Calc("x+1"));
+                CalcEngine.Set_Output_Format(CalcEngine.OutputFormat.Binary);
+                Assert.Equal("v = 5", Calc("v = 5"));
+            }
+            finally
+            {
+                CalcEngine.Set_Output_Format(CalcEngine.OutputFormat.Decimal);
+            }
         }
     }
 }
