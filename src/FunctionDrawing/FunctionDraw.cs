@@ -535,10 +535,10 @@ namespace FunctionDrawing
             scaleX = Math.Abs( scaleX * (Double)zoomBox.Width / (Double)drawScreen.Width );
             scaleY = Math.Abs( scaleY * (Double)zoomBox.Height / (Double)drawScreen.Height );
 
-            // Shifts the origin so that the box centre becomes the screen centre, measured in the
-            // new scale.
-            originX -= (Int32)Math.Round( ( (Double)zoomBox.X + 0.5 * zoomBox.Width - drawScreen.Width * 0.5 ) * (Double)drawScreen.Width / zoomBox.Width );
-            originY -= (Int32)Math.Round( ( (Double)zoomBox.Y + 0.5 * zoomBox.Height - drawScreen.Height * 0.5 ) * inverseFactor * (Double)drawScreen.Height / zoomBox.Height );
+            // Shifts the origin so that the box centre becomes the screen centre: the old origin
+            // less the centre's offset, both scaled to the new view by the box's unsigned size.
+            originX = (Int32)Math.Round( ( originX - ( (Double)zoomBox.X + 0.5 * zoomBox.Width - drawScreen.Width * 0.5 ) ) * (Double)drawScreen.Width / Math.Abs( zoomBox.Width ) );
+            originY = (Int32)Math.Round( ( originY - ( (Double)zoomBox.Y + 0.5 * zoomBox.Height - drawScreen.Height * 0.5 ) * inverseFactor ) * (Double)drawScreen.Height / Math.Abs( zoomBox.Height ) );
             mouseState = MouseState.Nothing;
         }
 
