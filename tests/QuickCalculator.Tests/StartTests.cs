@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,6 +29,18 @@ namespace QuickCalculator.Tests
             Form about = Application.OpenForms["About"];
             Assert.Contains(Shared.Find<Label>(about, "lblVersion").Text, "Version " + CalculationE.CalcGlobals.QCALCVERSION);
             about.Close();
+        }
+
+        [Fact]
+        public void The_read_me_lies_beside_the_program_and_names_every_command()
+        {
+            string readMe = File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "QuickCalculator ReadMeOrNot.html"));
+            string source = File.ReadAllText("../../../../../src/QuickCalculator/MainForm.cs");
+
+            MatchCollection commands = Regex.Matches(source, "Add_Fct\\(\"(\\w+)\"");
+            Assert.Equal(13, commands.Count);
+            foreach (Match command in commands)
+                Assert.Contains("#" + command.Groups[1].Value, readMe);
         }
     }
 }
