@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static QuickCalculator.Tests.Shared;
@@ -35,8 +34,7 @@ namespace QuickCalculator.Tests
 
         static void Mouse(Control pic, string on, MouseButtons button, Point p)
         {
-            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(pic, new object[] { new MouseEventArgs(button, 1, p.X, p.Y, 0) });
+            Raise(pic, on, new MouseEventArgs(button, 1, p.X, p.Y, 0));
         }
 
         static void Drag(Form draw, MouseButtons button, Point from, Point to)

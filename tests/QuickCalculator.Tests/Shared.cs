@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CalculationE;
 using QuickCalculator;
@@ -15,7 +16,7 @@ namespace QuickCalculator.Tests
         static MainForm form;
 
         // The one MainForm whose handlers CalcScript holds
-        public static MainForm Form
+        public static MainForm Main
         {
             get
             {
@@ -31,6 +32,11 @@ namespace QuickCalculator.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static RichTextBox Input
+        {
+            get { return Find<RichTextBox>(Main, "rtbInput"); }
         }
 
         // Texts of column 1 of the result list
@@ -57,13 +63,25 @@ namespace QuickCalculator.Tests
             return null;
         }
 
-        // Types a line into the input box and presses Enter
+        // Raises an event the way Windows Forms does, through the control's protected On... method
+        public static void Raise(object target, string onEvent, EventArgs e)
+        {
+            target.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(target, new object[] { e });
+        }
+
+        public static void Press_Enter()
+        {
+            Raise(Input, "OnKeyDown", new KeyEventArgs(Keys.Return));
+        }
+
+        // Clears the list, types a line into the one-line input and presses Enter
         public static string[] Type(string line)
         {
-            Menu(Form, "clearListToolStripMenuItem").PerformClick();
-            Find<RichTextBox>(Form, "rtbInput").Text = line;
-            Menu(Form, "calculateToolStripMenuItem").PerformClick();
-            return Rows(Form);
+            Menu(Main, "clearListToolStripMenuItem").PerformClick();
+            Input.Text = line;
+            Press_Enter();
+            return Rows(Main);
         }
 
         public static string Calc(string line)

@@ -10,7 +10,7 @@ namespace QuickCalculator.Tests
         [Fact]
         public void Arguments_are_calculated_and_files_loaded()
         {
-            MainForm shared = Shared.Form;
+            MainForm shared = Shared.Main;
             string file = Path.Combine(Path.GetTempPath(), "start_test.qcalc");
             File.WriteAllLines(file, new[] { "a = 2", "a*3" });
 
@@ -24,7 +24,7 @@ namespace QuickCalculator.Tests
         [Fact]
         public void Help_About_opens_the_About_window()
         {
-            Shared.Menu(Shared.Form, "aboutToolStripMenuItem").PerformClick();
+            Shared.Menu(Shared.Main, "aboutToolStripMenuItem").PerformClick();
 
             Form about = Application.OpenForms["About"];
             Assert.Contains(Shared.Find<Label>(about, "lblVersion").Text, "Version " + CalculationE.CalcGlobals.QCALCVERSION);

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Windows.Forms;
 using CalculationE;
 using Xunit;
 using static QuickCalculator.Tests.Shared;
@@ -7,9 +9,24 @@ namespace QuickCalculator.Tests
     public class VariableTests
     {
         [Fact]
+        public void Variables_are_set_used_listed_and_deleted_one_by_one()
+        {
+            Assert.Equal(new[] { "x = 5", "x = 5" }, Type("x = 5"));
+            Assert.Equal(new[] { "2x", "10" }, Type("2x"));
+            Assert.Contains("x = 5", CalcVariables.Print_Vars());
+
+            ToolStripMenuItem delete = Menu(Main, "deleteVariableToolStripMenuItem1");
+            delete.ShowDropDown();
+            delete.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.EndsWith(": x = 5")).PerformClick();
+            delete.HideDropDown();
+            Assert.DoesNotContain("x = 5", CalcVariables.Print_Vars());
+            Assert.Equal("Unknown element at: x", Calc("x"));
+        }
+
+        [Fact]
         public void Calculations_work_after_deleting_all_variables()
         {
-            Menu(Form, "delVarToolStripMenuItem").PerformClick();
+            Menu(Main, "delVarToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "1+2", "3" }, Type("1+2"));
             Assert.Equal("x = 3", Calc("x = 3"));
             Assert.Equal("3", Calc("x"));
