@@ -1257,9 +1257,10 @@ namespace QuickCalculator
                 frmDrawFct = new frmDrawFunction();
                 frmDrawFct.Show();
             }
-            // Just load the window as it exists
+            // Just load the window as it exists, shown again after Close window hid it
             else
             {
+                frmDrawFct.Show();
                 frmDrawFct.Focus();
             }
         }

@@ -104,6 +104,8 @@ namespace QuickCalculator.Tests
             {
                 Type("40+2");
                 Assert.Contains("Input: 40+2", File.ReadAllText(log));
+                Type("#log a, b");
+                Assert.Contains("a, b", File.ReadAllText(log));
             }
             finally
             {
