@@ -116,6 +116,10 @@ namespace QuickCalculator.Tests
             list.Rows[0].Selected = true;
             Assert.True(Shows(Graph(draw), Color.Red));
             list.Rows[0].Selected = false;
+
+            Type("h(x)=1");
+            Menu(draw, "actualizefunctionsToolStripMenuItem").PerformClick();
+            Assert.Equal("h(x0) = 1", list.Rows[2].Cells[0].Value);
         }
 
         [Fact]

@@ -110,6 +110,7 @@ namespace QuickCalculator.Tests
             finally
             {
                 Menu(Main, "writeLogToolStripMenuItem").PerformClick();
+                File.Delete(log);
             }
         }
 
