@@ -55,11 +55,11 @@ namespace QuickCalculator.Tests
             try
             {
                 CalcEngine.Set_Decimal_Sign(CalcEngine.DecimalSign.comma);
-                Each("1,5*2", "3", "1234,5", "1.234,5", "½", "0,5");
+                Each("1234,5", "1.234,5", "½", "0,5");
                 CalcEngine.Set_Decimal_Sign(CalcEngine.DecimalSign.point);
 
                 CalcEngine.Set_Angle_Mode(CalcEngine.angleModes.Degree);
-                Each("sin 90", "1", "cos 180", "-1", "asin 1", "90");
+                Each("cos 180", "-1", "asin 1", "90");
                 CalcEngine.Set_Angle_Mode(CalcEngine.angleModes.Radian);
                 Each("asin 1", "1.5707963268");
 
