@@ -710,13 +710,16 @@ namespace QuickCalculator
             // This generator is only used for the colours of rows after the sixth.
             System.Random rand = new System.Random();
 
-            // Clearing and adding rows raises SelectionChanged. The flag makes the handler skip
-            // the recalculation each time.
+            // Adding rows raises SelectionChanged. The flag makes the handler skip the
+            // recalculation each time.
             selChangeByCode = true;
 
             // The pen list is cleared, not replaced, because the drawer was given this same list
-            // instance through Set_Fct_Pens.
+            // instance through Set_Fct_Pens. Clearing may raise SelectionChanged once per selected
+            // row, so the handler is detached while the old rows go.
+            dataGridFct.SelectionChanged -= dataGridFct_SelectionChanged;
             dataGridFct.Rows.Clear();
+            dataGridFct.SelectionChanged += dataGridFct_SelectionChanged;
             fctPens.Clear();
 
             ////////////////////////////////////////

@@ -123,6 +123,28 @@ namespace QuickCalculator.Tests
         }
 
         [Fact]
+        public void The_list_is_rebuilt_after_selected_functions_are_deleted()
+        {
+            Menu(Main, "delAllFctsToolStripMenuItem").PerformClick();
+            Type("f(x)=x");
+            Type("g(x)=2x");
+            Type("#draw f, g");
+            frmDrawFunction draw = MainForm.frmDrawFct;
+            DataGridView list = Find<DataGridView>(draw, "dataGridFct");
+            Assert.Equal(2, list.SelectedRows.Count);
+
+            Menu(Main, "delAllFctsToolStripMenuItem").PerformClick();
+            Type("h(x)=3x");
+            Assert.Equal(new[] { "#draw h" }, Type("#draw h"));
+            Assert.Equal(new[] { "h(x0) = 3 x0" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            Assert.True(list.Rows[0].Selected);
+
+            Type("k(x)=4");
+            Menu(draw, "actualizefunctionsToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "h(x0) = 3 x0", "k(x0) = 4" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        }
+
+        [Fact]
         public void View_controls_and_commands_change_the_view()
         {
             frmDrawFunction draw = Open();
