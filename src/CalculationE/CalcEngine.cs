@@ -1287,9 +1287,9 @@ namespace CalculationE
             if (tempInput.Equals(""))
             { return ""; }
 
-            // Checks the text as received, before the comment was cut off, so brackets inside the
-            // comment text count as well.
-            if (!CalcObjectInfo.All_Brackets_Closed(InputString))
+            // Checks the text after the comment was cut off, so brackets inside the comment text
+            // do not count.
+            if (!CalcObjectInfo.All_Brackets_Closed(tempInput))
             {
                 throw new Exception("Bracket not closed");
             }

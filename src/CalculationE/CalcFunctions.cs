@@ -448,6 +448,11 @@ namespace CalculationE
             funcStdCalc = Try_Calc_Standard_Function(fct, argVal);
             if (funcStdCalc.Type != CalculationElement.ElementType.Invalid)
             {
+                // A negated function gives its value negated, as a user function's does.
+                if (fct.Sign() == -1.0)
+                {
+                    funcStdCalc = funcStdCalc.Negate();
+                }
                 return funcStdCalc;
             }
 
@@ -581,26 +586,14 @@ namespace CalculationE
             }
             else if (fct.Index == Get_Fct_Index(stdFunctions[(int)StdFcts.sinh]))//sinh
             {
-                if (CalcEngine.Get_Angle_Mode() == CalcEngine.angleModes.Degree)
-                {
-                    arg = arg * Math.PI / 180;
-                }
                 crVal = Math.Sinh(arg);
             }
             else if (fct.Index == Get_Fct_Index(stdFunctions[(int)StdFcts.cosh]))//cosh
             {
-                if (CalcEngine.Get_Angle_Mode() == CalcEngine.angleModes.Degree)
-                {
-                    arg = arg * Math.PI / 180;
-                }
                 crVal = Math.Cosh(arg);
             }
             else if (fct.Index == Get_Fct_Index(stdFunctions[(int)StdFcts.tanh]))//tanh
             {
-                if (CalcEngine.Get_Angle_Mode() == CalcEngine.angleModes.Degree)
-                {
-                    arg = arg * Math.PI / 180;
-                }
                 crVal = Math.Tanh(arg);
             }
             else if (fct.Index == Get_Fct_Index(stdFunctions[(int)StdFcts.abs]))//abs
@@ -753,6 +746,10 @@ namespace CalculationE
                     // removed; a minus negates the argument that follows it.
                     if (list[mainFct + 1].Index == 0)
                     {
+                        if (mainFct + 2 >= list.Count)
+                        {
+                            throw new Exception("Argument missing");
+                        }
                         list.RemoveAt(mainFct + 1);
                     }
                     else if (list[mainFct + 1].Index == 1)

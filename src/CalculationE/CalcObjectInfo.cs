@@ -190,6 +190,8 @@ namespace CalculationE
 			//Gibt es ein Fehler bei der Rechnung
 			if ((pos<0) || (pos>inputStr.Length))
 				throw new Exception("Position invalid");
+			// The cursor's own position, since pos moves onto the character left of it below
+			int cursorPos = pos;
 			
 			//Wenn die Eingabemarke am Ende des Strings ist wird kurz nachgesehen ob links ein Leerzeichen ist
 			if ((pos==inputStr.Length) && (pos>0))
@@ -334,12 +336,12 @@ namespace CalculationE
 				// the full run of digits, separators and exponent around pos. Only then can the
 				// decimal-point check below see the whole number.
 				state.thisObject=Get_Number_At_Pos(inputStr,pos);
-				if (state.thisObject.objectStr.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
+				if (state.thisObject.objectStr.Contains(CalcEngine.Get_Decimal_Sign().NumberFormat.NumberDecimalSeparator))
                     state.dezimalSign=true;
 			}
 
             //Falls der Cursor _innerhalb_ eines Objektes steht soll eine Zustandsmeldung kommen
-			if (pos!=state.thisObject.pos+state.thisObject.len) 
+			if (cursorPos!=state.thisObject.pos+state.thisObject.len) 
             {
 				state.withinObject=true;
             }
@@ -486,7 +488,7 @@ namespace CalculationE
         {
 			// Every occurrence of compStr is tried until one covers pos, meaning lastPos <= pos <
 			// lastPos+length. For "2*sin(x)" and "sin" at pos 3, the match is at 2 with len 3.
-			for (int lastPos = inputStr.IndexOf(compStr, System.StringComparison.CurrentCultureIgnoreCase); lastPos > -1; lastPos = inputStr.IndexOf(compStr, lastPos + 1)) 
+			for (int lastPos = inputStr.IndexOf(compStr, System.StringComparison.CurrentCultureIgnoreCase); lastPos > -1; lastPos = inputStr.IndexOf(compStr, lastPos + 1, System.StringComparison.CurrentCultureIgnoreCase)) 
             {
 				if (pos >= lastPos && pos < lastPos + compStr.Length) 
                 {
@@ -594,7 +596,7 @@ namespace CalculationE
 			
 			// The scan stops at the first character no state accepts, through isBad. numFound and
 			// lastPos keep the last point where the text still formed a number.
-			for (charPos=0; charPos <= checkStr.Length; charPos++) 
+			for (charPos=0; charPos < checkStr.Length; charPos++) 
             {
 				//check each state
 				switch (curState) 
@@ -715,9 +717,9 @@ namespace CalculationE
                             {
                             curState=DoubleParseState.afterDecimalSign;
                             numFound=true;
-                            // From the decimal sign onward lastPos is set one less than the digit
-                            // position, while the integer part stores the digit position itself.
-                            lastPos=charPos-1;
+                            // lastPos is the position of the number's last digit, here as in the
+                            // integer part.
+                            lastPos=charPos;
                             }
                             //check for exponent sign
                             else if (checkStr[charPos] == 'e' || checkStr[charPos] == 'E')
@@ -734,7 +736,7 @@ namespace CalculationE
                             {
 								curState=DoubleParseState.afterDecimalSign;
 								numFound=true;
-								lastPos=charPos-1;
+								lastPos=charPos;
                             }
                             //check for exponent sign
                             else if (checkStr[charPos] == 'e' || checkStr[charPos] == 'E')
@@ -756,7 +758,7 @@ namespace CalculationE
                             {
                             curState=DoubleParseState.afterDecimalSign;
                             numFound=true;
-                            lastPos=charPos-1;
+                            lastPos=charPos;
                             }
                             else 
                             {
@@ -769,7 +771,7 @@ namespace CalculationE
                             {
                             curState=DoubleParseState.afterDecimalSign;
                             numFound=true;
-                            lastPos=charPos-1;
+                            lastPos=charPos;
                             }
                             else
                             {
@@ -782,7 +784,7 @@ namespace CalculationE
                             {
                             curState=DoubleParseState.afterDecimalSign;
                             numFound=true;
-                            lastPos=charPos-1;
+                            lastPos=charPos;
                             }
                             else 
                             {
@@ -798,9 +800,9 @@ namespace CalculationE
 			}
 			if (numFound) 
             {
-				if (lastPos-pos<checkStr.Length) 
-                    return new objectInfo(true, pos, lastPos-pos, checkStr.Remove(lastPos-pos+1), CalcObjectInfo.State.Number);
-				return new objectInfo(true, pos, lastPos-pos, checkStr, CalcObjectInfo.State.Number);
+				if (lastPos+1<checkStr.Length) 
+                    return new objectInfo(true, pos, lastPos+1, checkStr.Remove(lastPos+1), CalcObjectInfo.State.Number);
+				return new objectInfo(true, pos, lastPos+1, checkStr, CalcObjectInfo.State.Number);
 			}
 			return new objectInfo(false);
 		}

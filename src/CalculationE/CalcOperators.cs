@@ -211,9 +211,9 @@ namespace CalculationE
                 }
                 else if (Operator.Index == (int)opIndex.pow)//power operator
                 {
-                    // A negative base with an exponent whose magnitude is below 1 is reported as a
-                    // complex result. Its magnitude is computed from |A|.
-                    if (ValA.GetValue() < 0 && Math.Abs(ValB.GetValue()) < 1)
+                    // A negative base with a nonzero exponent whose magnitude is below 1 is reported
+                    // as a complex result. Its magnitude is computed from |A|.
+                    if (ValA.GetValue() < 0 && Math.Abs(ValB.GetValue()) < 1 && ValB.GetValue() != 0)
                     {
                         throw new Exception("Complex result of " + ValA.ToString() + " ^ " + ValB.ToString() + " = " + Math.Pow(Math.Abs(ValA.GetValue()), ValB.GetValue()).ToString()+" i");
                     }
@@ -227,11 +227,12 @@ namespace CalculationE
                     {
                         throw new Exception("Division by zero");
                     }
-                    if (ValB.GetValue() < 0)
+                    // A negative radicand has a real root only for an odd degree: "3 root -8" is -2.
+                    if (ValB.GetValue() < 0 && Math.Abs(ValA.GetValue() % 2) != 1)
                     {
                         throw new Exception("Complex result of " + ValA.ToString() + " root " + ValB.ToString() + " = " + Math.Pow(Math.Abs(ValB.GetValue()), 1 / ValA.GetValue()).ToString() + " i");
                     }
-                    crVal = Math.Pow(ValB.GetValue(), (1 / ValA.GetValue()));
+                    crVal = ValB.GetValue() < 0 ? -Math.Pow(-ValB.GetValue(), (1 / ValA.GetValue())) : Math.Pow(ValB.GetValue(), (1 / ValA.GetValue()));
                 }
                 else if (Operator.Index == (int)opIndex.log)//logarithm
                 {

@@ -55,7 +55,7 @@ namespace CalculationE
         /// <summary>
         /// Yields only the raw message; the output type is not part of the text.
         /// </summary>
-        public String ToString()
+        public override String ToString()
         {
             return msg;   
         }

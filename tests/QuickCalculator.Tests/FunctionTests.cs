@@ -18,6 +18,7 @@ namespace QuickCalculator.Tests
             Assert.Equal("1", Calc("delta 0"));
             Assert.Equal("1", Calc("!0"));
             Assert.Equal("-6", Calc("~5"));
+            Assert.Equal("-3", Calc("-abs(3)"));
             Assert.Equal("No factorial for negative numbers", Calc("fact(-1)"));
         }
 

@@ -22,7 +22,7 @@ namespace QuickCalculator.Tests
                  "2 root 9", "3", "2 log 8", "3", "7 mod 3", "1", "2 rnd 3.14159", "3.14",
                  "1<<4", "16", "16>>2", "4", "1 lrot 1", "2", "2 rrot 1", "1", "2<=1", "0", "2!=2", "0",
                  "6&3", "2", "6 xor 3", "5", "6|3", "7", "1&&0", "0",
-                 "[1+2]*{3}", "9", "2(3)", "6", "(2)(3)", "6", "2(3+4)", "14", "2^-(1+1)", "0.25", "2*-3", "-6",
+                 "[1+2]*{3}", "9", "2(3)", "6", "(2)(3)", "6", "2(3+4)", "14", "2^-(1+1)", "0.25", "2*-3", "-6", "(0-2)^0", "1",
                  "50%", "0.5", "3‰", "0.003", "3²", "9", "2³", "8", "½+¼+¾", "1.5", "1+1 // one", "2");
         }
 
@@ -59,7 +59,7 @@ namespace QuickCalculator.Tests
                 CalcEngine.Set_Decimal_Sign(CalcEngine.DecimalSign.point);
 
                 CalcEngine.Set_Angle_Mode(CalcEngine.angleModes.Degree);
-                Each("cos 180", "-1", "asin 1", "90");
+                Each("cos 180", "-1", "asin 1", "90", "sinh 1", "1.1752011936");
                 CalcEngine.Set_Angle_Mode(CalcEngine.angleModes.Radian);
                 Each("asin 1", "1.5707963268");
 
