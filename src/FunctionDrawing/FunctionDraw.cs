@@ -250,11 +250,11 @@ namespace FunctionDrawing
                     Graphic.DrawLine( scalePen, drawScreen.Left, (Int32)( 0.5 * drawScreen.Bottom + inverseFactor * originY ), drawScreen.Right, (Int32)( 0.5 * drawScreen.Bottom + inverseFactor * originY ) );
                     Graphic.DrawLine( scalePen, (Int32)( 0.5 * drawScreen.Right + originX ), drawScreen.Top, (Int32)( 0.5 * drawScreen.Right + originX ), drawScreen.Bottom );
 
-                    Graphic.DrawLine( scalePen, RasterX, (Int32)( inverseFactor * ( -1.0 * drawScreen.Height ) * 0.02 + inverseFactor * originY + 0.5 * drawScreen.Width ), RasterX, (Int32)( inverseFactor * ( 1.0 * drawScreen.Height * 0.02 ) + inverseFactor * originY + 0.5 * drawScreen.Width ) );
-                    Graphic.DrawLine( scalePen, (Int32)( 0.5 * drawScreen.Height + originX - 1.0 * drawScreen.Width * 0.02 ), RasterY, (Int32)( 0.5 * drawScreen.Height + originX + 1.0 * drawScreen.Width * 0.02 ), RasterY );
+                    Graphic.DrawLine( scalePen, RasterX, (Int32)( inverseFactor * ( -1.0 * drawScreen.Height ) * 0.02 + inverseFactor * originY + 0.5 * drawScreen.Height ), RasterX, (Int32)( inverseFactor * ( 1.0 * drawScreen.Height * 0.02 ) + inverseFactor * originY + 0.5 * drawScreen.Height ) );
+                    Graphic.DrawLine( scalePen, (Int32)( 0.5 * drawScreen.Width + originX - 1.0 * drawScreen.Width * 0.02 ), RasterY, (Int32)( 0.5 * drawScreen.Width + originX + 1.0 * drawScreen.Width * 0.02 ), RasterY );
 
-                    Graphic.DrawString( ( (Double)i * Raster_X ).ToString(), scaleFont, scaleBrush, RasterX, (Int32)( -10.0 + -1.0 * drawScreen.Height * 0.02 + 0.5 * drawScreen.Width + inverseFactor * originY ) );
-                    Graphic.DrawString( ( (Double)i * Raster_Y * (Double)inverseFactor ).ToString(), scaleFont, scaleBrush, (Int32)( 0.5 * drawScreen.Height + originX - 10.0 - 1.0 * drawScreen.Width * 0.02 ), RasterY );
+                    Graphic.DrawString( ( (Double)i * Raster_X ).ToString(), scaleFont, scaleBrush, RasterX, (Int32)( -10.0 + -1.0 * drawScreen.Height * 0.02 + 0.5 * drawScreen.Height + inverseFactor * originY ) );
+                    Graphic.DrawString( ( (Double)i * Raster_Y * (Double)inverseFactor ).ToString(), scaleFont, scaleBrush, (Int32)( 0.5 * drawScreen.Width + originX - 10.0 - 1.0 * drawScreen.Width * 0.02 ), RasterY );
                 }
                 catch ( Exception )
                 {
@@ -313,6 +313,7 @@ namespace FunctionDrawing
                     // Each selected function gets its own text row, stacked by line height plus 3
                     // pixels.
                     g.DrawString( CalculationE.CalcFunctions.Print_Function( fctIndiezes[j] ), fctFont, brush, new PointF( 5.0F, lastHeight * fctSelectCount ) );
+                    brush.Dispose();
 
                     fctSelectCount++;
                 }
