@@ -224,6 +224,8 @@ namespace QuickCalculator
         {
             // Both arguments are required and are parsed with the engine's decimal sign. A missing
             // or non-integer argument throws, and the exception goes back to the script caller.
+            // The draw window is opened first when it is not open.
+            Open_DrawForm();
             frmDrawFct.Set_Origin(Convert.ToInt32(args[0], CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat),
                                  Convert.ToInt32(args[1], CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
@@ -233,6 +235,7 @@ namespace QuickCalculator
         {
             // Scale values are parsed as doubles using the current engine decimal sign, so "1,5"
             // is only valid in comma mode.
+            Open_DrawForm();
             frmDrawFct.Set_Scale(Convert.ToDouble(args[0], CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat),
                                 Convert.ToDouble(args[1], CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
@@ -240,6 +243,7 @@ namespace QuickCalculator
         // Redraw the functions
         void Fct_Redraw(string[] args)
         {
+            Open_DrawForm();
             frmDrawFct.Fct_Redraw();
         }
 

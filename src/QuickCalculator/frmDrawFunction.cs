@@ -84,13 +84,10 @@ namespace QuickCalculator
 
             //display first graph
             Actualize_Function_Data();
-            fctDraw.Draw_Scale(picDraw.CreateGraphics());
-        }
-
-        ~frmDrawFunction()
-        {
-            //free memory -> destructor
-            Dispose(true);
+            using (Graphics g = picDraw.CreateGraphics())
+            {
+                fctDraw.Draw_Scale(g);
+            }
         }
 
         //----Form-components------
@@ -720,6 +717,10 @@ namespace QuickCalculator
             dataGridFct.SelectionChanged -= dataGridFct_SelectionChanged;
             dataGridFct.Rows.Clear();
             dataGridFct.SelectionChanged += dataGridFct_SelectionChanged;
+            foreach (Pen pen in fctPens)
+            {
+                pen.Dispose();
+            }
             fctPens.Clear();
 
             ////////////////////////////////////////
@@ -790,8 +791,9 @@ namespace QuickCalculator
 
         private void dataGridFct_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 1 is the colour button column. Clicks on the function text are ignored.
-            if (e.ColumnIndex == 1) //open color select
+            // Column 1 is the colour button column. Clicks on the function text and on the
+            // column header are ignored.
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0) //open color select
             {
                 if (colorDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -799,6 +801,7 @@ namespace QuickCalculator
                     dataGridFct.Rows[e.RowIndex].Cells[0].Style.ForeColor = colorDialog.Color;
                     // The pen at the same index is replaced, so the next calculation draws with
                     // the new colour.
+                    fctPens[e.RowIndex].Dispose();
                     fctPens[e.RowIndex] = new Pen(dataGridFct.Rows[e.RowIndex].Cells[0].Style.ForeColor);
                 }
                 // The graph is repainted even when the colour dialog is cancelled.
@@ -1268,6 +1271,7 @@ namespace QuickCalculator
                     MessageBox.Show("An Error occurred while saving: " + ex.Message);
                 }
             }
+            bmp.Dispose();
         }
     }
 

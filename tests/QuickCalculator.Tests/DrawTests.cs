@@ -193,6 +193,14 @@ namespace QuickCalculator.Tests
         }
 
         [Fact]
+        public void View_commands_open_a_closed_draw_window()
+        {
+            Open().Close();
+            Assert.Equal(new[] { "#setorigin 10, 20" }, Type("#setorigin 10, 20"));
+            Assert.Equal(10, Value(MainForm.frmDrawFct, "txtOMovX"));
+        }
+
+        [Fact]
         public void Close_window_hides_it_until_drawn_again()
         {
             frmDrawFunction draw = Open();
