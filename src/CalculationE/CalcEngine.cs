@@ -873,7 +873,7 @@ namespace CalculationE
             List<CalculationElement> list = new List<CalculationElement>();
             int nestedLevel = 0;
 
-            tempStr = String.Copy(InputStr);
+            tempStr = InputStr;
             while (tempStr != "")
             {
                 CalcObjectInfo.objectInfo temp = CalcObjectInfo.Get_Object(tempStr, 0);
@@ -920,7 +920,7 @@ namespace CalculationE
             // name. This also overwrites any existing variable with that name.
             CalcVariables.Set_Var(param, 0.0); // added dirty trick to make calc engine recognize function parameter as variable
 
-            tempStr = String.Copy(InputStr);
+            tempStr = InputStr;
             while (tempStr != "")
             {
                 CalcObjectInfo.objectInfo temp = CalcObjectInfo.Get_Object(tempStr, 0);
@@ -988,17 +988,17 @@ namespace CalculationE
                     {
                         nestLvl = objects[i + 1].NestedLevel;
                     }
-                    CalculationElement temp = new CalculationElement(CalculationElement.ElementType.Operator, 2, nestLvl);
-                    objects.Insert(i + 1, temp); //Operator index for multiplication is 2
+                    CalculationElement temp = new CalculationElement(CalculationElement.ElementType.Operator, (int)CalcOperators.opIndex.mult, nestLvl);
+                    objects.Insert(i + 1, temp);
                     continue;
                 }
-                // Handles a unary-sign operator (index 4) followed by + or - and a bracketed
-                // operand. It replaces "sign (group)" with "±1 * (group)", and the group is pushed
-                // one level deeper.
+                // Handles a power operator followed by + or - and a bracketed operand. It
+                // replaces "sign (group)" with "±1 * (group)", and the group is pushed one level
+                // deeper.
                 if (i < (objects.Count - 2) &&
-                    objects[i].Type == CalculationElement.ElementType.Operator && objects[i].Index == 4 &&     // 4 is the index for the unary sign add or subtract
-                    ((objects[i + 1].Type == CalculationElement.ElementType.Operator && objects[i + 1].Index == 1) || // 1 is index for subtraction
-                     (objects[i + 1].Type == CalculationElement.ElementType.Operator && objects[i + 1].Index == 0)) &&  // 0 is index for addition
+                    objects[i].Type == CalculationElement.ElementType.Operator && objects[i].Index == (int)CalcOperators.opIndex.pow &&
+                    ((objects[i + 1].Type == CalculationElement.ElementType.Operator && objects[i + 1].Index == (int)CalcOperators.opIndex.minus) ||
+                     (objects[i + 1].Type == CalculationElement.ElementType.Operator && objects[i + 1].Index == (int)CalcOperators.opIndex.plus)) &&
                      ((objects[i + 2].Type == CalculationElement.ElementType.Number||
                        objects[i + 2].Type == CalculationElement.ElementType.Variable||
                        objects[i + 2].Type == CalculationElement.ElementType.Function||
@@ -1024,13 +1024,13 @@ namespace CalculationE
                             objects[j] = new CalculationElement(objects[j], objects[j].NestedLevel + 1);
                         }
                         double addSubIndex = 1.0;
-                        if (objects[i + 1].Index == 1)
+                        if (objects[i + 1].Index == (int)CalcOperators.opIndex.minus)
                             addSubIndex = -1.0;
 
                         CalculationElement el = new CalculationElement(addSubIndex, objects[i + 1].NestedLevel);
                         objects.Insert(i + 2, el);
 
-                        el = new CalculationElement(CalculationElement.ElementType.Operator, 2, objects[i+1].NestedLevel); //multiplication base
+                        el = new CalculationElement(CalculationElement.ElementType.Operator, (int)CalcOperators.opIndex.mult, objects[i+1].NestedLevel);
                         objects.Insert(i + 3, el);
 
                         // Removing the + or - element shifts the inserted ±1 and "*" down by one,
@@ -1051,8 +1051,8 @@ namespace CalculationE
             {
                 if (list[0].Type == CalculationElement.ElementType.Operator)
                 {
-                    if (list[0].Index == 1) { list[1] = list[1].Negate(); list.RemoveAt(0); }
-                    else if (list[0].Index == 0) { list.RemoveAt(0); }
+                    if (list[0].Index == (int)CalcOperators.opIndex.minus) { list[1] = list[1].Negate(); list.RemoveAt(0); }
+                    else if (list[0].Index == (int)CalcOperators.opIndex.plus) { list.RemoveAt(0); }
                     else throw new Exception("2 operators in a row.");
                 }
             }
@@ -1069,7 +1069,7 @@ namespace CalculationE
                     {
                         if (list[i + 1].Type == CalculationElement.ElementType.Operator)
                         {
-                            if (list[i + 1].Index == 1)
+                            if (list[i + 1].Index == (int)CalcOperators.opIndex.minus)
                             { // unary "-"
                                 // A sign must be followed by an operand, so "2*--3" style input
                                 // throws.
@@ -1077,7 +1077,7 @@ namespace CalculationE
                                 list[i + 2] = list[i + 2].Negate();
                                 list.RemoveAt(i + 1);
                             }
-                            else if (list[i + 1].Index == 0)
+                            else if (list[i + 1].Index == (int)CalcOperators.opIndex.plus)
                             {
                                 list.RemoveAt(i + 1);
                             }
@@ -1091,13 +1091,13 @@ namespace CalculationE
                         if (list[i + 1].Type == CalculationElement.ElementType.Operator)
                         {
                             
-                                if (list[i + 1].Index == 1)
+                                if (list[i + 1].Index == (int)CalcOperators.opIndex.minus)
                                 { // unary "-"
                                     if (list[i + 2].Type == CalculationElement.ElementType.Operator || list[i + 2].Type == CalculationElement.ElementType.Invalid) { throw new Exception("Unary sign before invalid operand"); }
                                     list[i + 2] = list[i + 2].Negate();
                                     list.RemoveAt(i + 1);
                                 }
-                                else if (list[i + 1].Index == 0)
+                                else if (list[i + 1].Index == (int)CalcOperators.opIndex.plus)
                                 {
                                     list.RemoveAt(i + 1);
                                 }
@@ -1121,16 +1121,14 @@ namespace CalculationE
 
                 // Starts at 1, so an operator at index 0 is never chosen. Assign_Unary_Sign must
                 // have removed any leading sign before this runs.
-                for (int i = (1); i < list.Count; i++)
+                for (int i = 1; i < list.Count; i++)
                 {
                     if (list[i].Type == CalculationElement.ElementType.Operator)
                     {
-                        int currOpIndex = -1;
-
-                        currOpIndex = CalcOperators.Get_Operator_Order_Value(list[i]);
-                        if (currOpIndex > maxOperatorOrder)
+                        int currOpOrder = CalcOperators.Get_Operator_Order_Value(list[i]);
+                        if (currOpOrder > maxOperatorOrder)
                         {
-                            maxOperatorOrder = currOpIndex;
+                            maxOperatorOrder = currOpOrder;
                             maxOperatorIndex = i;
                         }
                     }
@@ -1241,14 +1239,14 @@ namespace CalculationE
                 {
                     if (list[(maxNestLvlStart -1)].Type == CalculationElement.ElementType.Variable || list[(maxNestLvlStart - 1)].Type == CalculationElement.ElementType.Parameter || list[(maxNestLvlStart - 1)].Type == CalculationElement.ElementType.Number)
                     {
-                        list.Insert(maxNestLvlStart-1, new CalculationElement(CalculationElement.ElementType.Operator, 2, list[maxNestLvlStart - 1].NestedLevel));
+                        list.Insert(maxNestLvlStart-1, new CalculationElement(CalculationElement.ElementType.Operator, (int)CalcOperators.opIndex.mult, list[maxNestLvlStart - 1].NestedLevel));
                     }
                 }
                 if ((list.Count - maxNestLvlStart) > 1)
                 {
                     if (list[(maxNestLvlStart + 1)].Type == CalculationElement.ElementType.Variable || list[(maxNestLvlStart + 1)].Type == CalculationElement.ElementType.Parameter || list[(maxNestLvlStart + 1)].Type == CalculationElement.ElementType.Number)
                     {
-                        list.Insert(maxNestLvlStart - 1, new CalculationElement(CalculationElement.ElementType.Operator, 2, list[maxNestLvlStart + 1].NestedLevel));
+                        list.Insert(maxNestLvlStart - 1, new CalculationElement(CalculationElement.ElementType.Operator, (int)CalcOperators.opIndex.mult, list[maxNestLvlStart + 1].NestedLevel));
                     }
                 }
                 CalcEngine.Add_Line_Log("Solve bracket finished" + Environment.NewLine);
@@ -1265,14 +1263,14 @@ namespace CalculationE
             string tempInput;
             int comm = 0;
 
-            tempInput = String.Copy(InputString);
+            tempInput = InputString;
             
             // Only the first "//" is checked. It starts a comment unless it is preceded by a
             // backslash, and then nothing after it is removed even if a later "//" is unescaped.
-            comm = tempInput.IndexOf(@"//");
+            comm = tempInput.IndexOf(CalcGlobals.COMMENT);
             if (comm > 0)
             {
-                if (tempInput[comm - 1] != '\\')
+                if (tempInput[comm - 1] != CalcGlobals.ESCAPE_CHAR)
                 {
                     tempInput = tempInput.Remove(comm); 
                 }
@@ -1569,7 +1567,7 @@ namespace CalculationE
         private static string Do_Assignment(string inputStr)
         {
             int assignmentPos;
-            int currOpPos, currOpLength;
+            int currOpPos;
             int bracketPos;
 
             // Returns "" when this is not an assignment, so Calc_Main goes on evaluating normally.
@@ -1582,8 +1580,6 @@ namespace CalculationE
             // Exclude Scripting comparison signs
             for (int i = 0; i <= CalcOperators.opCompareStr.GetUpperBound(0); i++)
             {
-                currOpPos = -1;
-                
                 currOpPos = inputStr.IndexOf(CalcOperators.opCompareStr[i]);
                 if (currOpPos > -1)
                 {

@@ -338,8 +338,7 @@ namespace CalculationE
             {
                 if (!Is_Std_Fct(calcFcts[I]))
                 {
-                    string temp = calcFcts[I].name;
-                    fctList.Add(temp);
+                    fctList.Add(calcFcts[I].name);
                 }
             }
             return fctList;
@@ -371,8 +370,7 @@ namespace CalculationE
             {
                 return "";
             }
-            string temp = calcFcts[FunctionIndex].name + "(" + calcFcts[FunctionIndex].parameter.ToString() + ") = " + CalcEngine.Element_List_To_String(calcFcts[FunctionIndex].expression);
-            return temp;
+            return calcFcts[FunctionIndex].name + "(" + calcFcts[FunctionIndex].parameter.ToString() + ") = " + CalcEngine.Element_List_To_String(calcFcts[FunctionIndex].expression);
         }
 
         public static string Get_Function_Name(int Index)
@@ -742,9 +740,9 @@ namespace CalculationE
 
                 if (list[mainFct + 1].Type == CalculationElement.ElementType.Operator)
                 {
-                    // Operator index 0 is "+" and index 1 is "-". A unary sign after a function is
-                    // removed; a minus negates the argument that follows it.
-                    if (list[mainFct + 1].Index == 0)
+                    // A unary sign after a function is removed; a minus negates the argument that
+                    // follows it.
+                    if (list[mainFct + 1].Index == (int)CalcOperators.opIndex.plus)
                     {
                         if (mainFct + 2 >= list.Count)
                         {
@@ -752,7 +750,7 @@ namespace CalculationE
                         }
                         list.RemoveAt(mainFct + 1);
                     }
-                    else if (list[mainFct + 1].Index == 1)
+                    else if (list[mainFct + 1].Index == (int)CalcOperators.opIndex.minus)
                     {
                         if (mainFct + 2 >= list.Count)
                         {

@@ -221,7 +221,6 @@ namespace CalculationE
 			state.withinObject=false;
 			
 			//an der gegebenen Position das type-Objekt bestimmen
-			state.thisObject=new objectInfo(false);
 			// A not-found result has pos 0, so searchPos becomes -1 and the argument check below
 			// is skipped.
 			state.thisObject=Separate_Object(inputStr,pos);
@@ -366,10 +365,9 @@ namespace CalculationE
 			// The test order decides ties. A digit is a Number before anything else, and user
 			// functions are tested before standard functions and variables, so a name found by
 			// both is typed as a function.
-			objectInfo output = new objectInfo();
 			// Every Is_*_At_Pos helper indexes inputStr[pos], so pos must be less than
 			// inputStr.Length here even though the summary allows pos == Length.
-			output=Is_Space_At_Pos(inputStr,pos);
+			objectInfo output=Is_Space_At_Pos(inputStr,pos);
 			if (output.found)
                 return output;
 			output=Is_Number_At_Pos(inputStr,pos);
@@ -931,7 +929,7 @@ namespace CalculationE
 			objectInfo output = new objectInfo(false);
 			// Runs from the last entry down, so with equal lengths the entry with the higher index
 			// wins.
-			for (int counter = CalcFunctions.stdFunctions.GetUpperBound(0); counter >= 0; counter += -1) 
+			for (int counter = CalcFunctions.stdFunctions.GetUpperBound(0); counter >= 0; counter--) 
             {
 				objectInfo stdFctInfo = Is_String_At_Pos(inputStr, CalcFunctions.stdFunctions[counter], pos);
 				if (stdFctInfo.found && stdFctInfo.len > output.len) 

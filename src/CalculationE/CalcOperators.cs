@@ -55,8 +55,7 @@ namespace CalculationE
 
             for (int I = 0; I <= opCompareStr.GetUpperBound(0); I++)
             {
-                int temp = -1;
-                temp = inputStr.IndexOf(opCompareStr[I]);
+                int temp = inputStr.IndexOf(opCompareStr[I]);
                 if (temp > -1)
                 {
                     if (temp < rInfo.pos || rInfo.pos == -1)
@@ -78,8 +77,7 @@ namespace CalculationE
 
             for (int I = 0; I <= opCompareStr.GetUpperBound(0); I++)
             {
-                int temp = -1;
-                temp = inputStr.LastIndexOf(opCompareStr[I]);
+                int temp = inputStr.LastIndexOf(opCompareStr[I]);
                 if (temp > -1 && temp > rInfo.pos)
                 {
                     rInfo.pos = temp;
@@ -130,13 +128,12 @@ namespace CalculationE
         /// </summary>
         public static int Get_Operator_Order_Value(CalculationElement operatorInput)
         {
-            int rVal = -1;
             if (operatorInput.Index < 0 || operatorInput.Index >= opOrderVal.Count())
             {
                 return -1;
             }
 
-            rVal = opOrderVal[operatorInput.Index];
+            int rVal = opOrderVal[operatorInput.Index];
             // Each nesting level adds more than the highest base value. For example, with 24
             // operators, "+" at level 1 gets 9 + 25 = 34, which is above "rnd" at level 0 (12).
             return (rVal + (opOrderVal.Count() + 1) * operatorInput.NestedLevel);
@@ -241,7 +238,7 @@ namespace CalculationE
                 }
                 else if (Operator.Index == (int)opIndex.mod)
                 {
-                    crVal = (double)ValA.GetValue() % ValB.GetValue();//modulus
+                    crVal = ValA.GetValue() % ValB.GetValue();//modulus
                 }
                 else if (Operator.Index == (int)opIndex.rnd)//round "value after a" to "b" digits
                 {
@@ -266,11 +263,11 @@ namespace CalculationE
                         // Keeps the top bit that is shifted out and puts it back in bit 0. This
                         // makes a 32-bit left rotate, done one step per count. A negative count
                         // means no steps are taken.
-                        tmpSbit = tmpInt & -2147483648;
+                        tmpSbit = tmpInt & Int32.MinValue;
                         tmpInt = tmpInt << 1;
                         if (tmpSbit != 0) { tmpInt++; }
                     }
-                    crVal = (double)tmpInt;
+                    crVal = tmpInt;
                 }
                 else if (Operator.Index == (int)opIndex.rrot)//right rotate
                 {
@@ -283,10 +280,10 @@ namespace CalculationE
 
                         // The arithmetic shift copies the sign bit, so the top bit is cleared
                         // first and then set from the bit that was shifted out.
-                        if (tmpInt < 0) { tmpInt = tmpInt & 2147483647; }
-                        if (tmpSbit != 0) { tmpInt = tmpInt | -2147483648; }
+                        if (tmpInt < 0) { tmpInt = tmpInt & Int32.MaxValue; }
+                        if (tmpSbit != 0) { tmpInt = tmpInt | Int32.MinValue; }
                     }
-                    crVal = (double)tmpInt;
+                    crVal = tmpInt;
                 }
                 else if (Operator.Index == (int)opIndex.greater)//greater than
                 {

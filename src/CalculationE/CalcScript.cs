@@ -33,18 +33,16 @@ namespace CalculationE
         }
         public static bool Is_Script_Fct(string inStr)
         {
-            string procStr = inStr;
-            procStr = procStr.Trim();
-            return (procStr.StartsWith("#"));
+            string procStr = inStr.Trim();
+            return (procStr.StartsWith(CalcGlobals.SCRIPT_STARTER));
 
         }
         private static string Process_Input_Str(string inStr)
         {
-            string procStr = inStr;
-            procStr = procStr.Trim();
-            if (!procStr.StartsWith("#"))
+            string procStr = inStr.Trim();
+            if (!procStr.StartsWith(CalcGlobals.SCRIPT_STARTER))
                 return (procStr);
-            procStr = procStr.Substring(1).Trim();
+            procStr = procStr.Substring(CalcGlobals.SCRIPT_STARTER.Length).Trim();
             return (procStr);
         }
         /// <summary>
@@ -54,9 +52,8 @@ namespace CalculationE
         private static int Get_Fct_List_Index(string inStr)
         {
             // Find it.
-            string tmpStr = inStr;
             for (int i = 0; i< scriptFcts.Count; i++)
-                if (tmpStr.StartsWith(scriptFcts[i].Name, StringComparison.CurrentCultureIgnoreCase))
+                if (inStr.StartsWith(scriptFcts[i].Name, StringComparison.CurrentCultureIgnoreCase))
                     return (i); // Found it.
      
             // Not found.

@@ -37,7 +37,7 @@ namespace CalculationE
             return oType;
         }
 
-        public void GetOutputType( OutputType ioType )
+        public void SetOutputType( OutputType ioType )
         {
             oType = ioType;
         }
