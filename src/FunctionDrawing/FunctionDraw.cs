@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace FunctionDrawing
@@ -228,33 +227,29 @@ namespace FunctionDrawing
 
         public void Draw_Scale( Graphics Graphic )
         { 
-            Int32 i;
-            Double Raster_X = 0.0;
-            Double Raster_Y = 0.0;
-
             // A grid line falls every tenth of the scale. i runs from -20 to 20, so the grid
             // covers twice the visible span and still fills the screen after the origin moves.
-            Raster_X = scaleX / 10.0;
-            Raster_Y = scaleY / 10.0;
+            Double rasterStepX = scaleX / 10.0;
+            Double rasterStepY = scaleY / 10.0;
 
-            for ( i = -20; i <= 20; i++ )
+            for ( Int32 i = -20; i <= 20; i++ )
             {
                 try
                 {
-                    Int32 RasterX = (Int32)( (Double)( i ) * Raster_X * (Double)drawScreen.Width / scaleX + 0.5 * drawScreen.Width + originX );
-                    Int32 RasterY = (Int32)( (Double)( i ) * Raster_Y * (Double)drawScreen.Height / scaleY + 0.5 * drawScreen.Height + originY * inverseFactor );
+                    Int32 rasterX = (Int32)( i * rasterStepX * drawScreen.Width / scaleX + 0.5 * drawScreen.Width + originX );
+                    Int32 rasterY = (Int32)( i * rasterStepY * drawScreen.Height / scaleY + 0.5 * drawScreen.Height + originY * inverseFactor );
 
-                    Graphic.DrawLine( rasterPen, RasterX, 0, RasterX, drawScreen.Bottom );
-                    Graphic.DrawLine( rasterPen, 0, RasterY, drawScreen.Right, RasterY );
+                    Graphic.DrawLine( rasterPen, rasterX, 0, rasterX, drawScreen.Bottom );
+                    Graphic.DrawLine( rasterPen, 0, rasterY, drawScreen.Right, rasterY );
 
                     Graphic.DrawLine( scalePen, drawScreen.Left, (Int32)( 0.5 * drawScreen.Bottom + inverseFactor * originY ), drawScreen.Right, (Int32)( 0.5 * drawScreen.Bottom + inverseFactor * originY ) );
                     Graphic.DrawLine( scalePen, (Int32)( 0.5 * drawScreen.Right + originX ), drawScreen.Top, (Int32)( 0.5 * drawScreen.Right + originX ), drawScreen.Bottom );
 
-                    Graphic.DrawLine( scalePen, RasterX, (Int32)( inverseFactor * ( -1.0 * drawScreen.Height ) * 0.02 + inverseFactor * originY + 0.5 * drawScreen.Height ), RasterX, (Int32)( inverseFactor * ( 1.0 * drawScreen.Height * 0.02 ) + inverseFactor * originY + 0.5 * drawScreen.Height ) );
-                    Graphic.DrawLine( scalePen, (Int32)( 0.5 * drawScreen.Width + originX - 1.0 * drawScreen.Width * 0.02 ), RasterY, (Int32)( 0.5 * drawScreen.Width + originX + 1.0 * drawScreen.Width * 0.02 ), RasterY );
+                    Graphic.DrawLine( scalePen, rasterX, (Int32)( inverseFactor * ( -1.0 * drawScreen.Height ) * 0.02 + inverseFactor * originY + 0.5 * drawScreen.Height ), rasterX, (Int32)( inverseFactor * ( 1.0 * drawScreen.Height * 0.02 ) + inverseFactor * originY + 0.5 * drawScreen.Height ) );
+                    Graphic.DrawLine( scalePen, (Int32)( 0.5 * drawScreen.Width + originX - 1.0 * drawScreen.Width * 0.02 ), rasterY, (Int32)( 0.5 * drawScreen.Width + originX + 1.0 * drawScreen.Width * 0.02 ), rasterY );
 
-                    Graphic.DrawString( ( (Double)i * Raster_X ).ToString(), scaleFont, scaleBrush, RasterX, (Int32)( -10.0 + -1.0 * drawScreen.Height * 0.02 + 0.5 * drawScreen.Height + inverseFactor * originY ) );
-                    Graphic.DrawString( ( (Double)i * Raster_Y * (Double)inverseFactor ).ToString(), scaleFont, scaleBrush, (Int32)( 0.5 * drawScreen.Width + originX - 10.0 - 1.0 * drawScreen.Width * 0.02 ), RasterY );
+                    Graphic.DrawString( ( i * rasterStepX ).ToString(), scaleFont, scaleBrush, rasterX, (Int32)( -10.0 + -1.0 * drawScreen.Height * 0.02 + 0.5 * drawScreen.Height + inverseFactor * originY ) );
+                    Graphic.DrawString( ( i * rasterStepY * inverseFactor ).ToString(), scaleFont, scaleBrush, (Int32)( 0.5 * drawScreen.Width + originX - 10.0 - 1.0 * drawScreen.Width * 0.02 ), rasterY );
                 }
                 catch ( Exception )
                 {
@@ -329,7 +324,7 @@ namespace FunctionDrawing
         {
             // This inverts the xPos formula in Calc_Functions. With width 400, scaleX 20 and
             // origin 0, pixel 300 gives 300/20 - 10 = +5.
-            Double coordVal = (Double)( x - originX ) / ( drawScreen.Width / scaleX ) - scaleX / 2.0;
+            Double coordVal = ( x - originX ) / ( drawScreen.Width / scaleX ) - scaleX / 2.0;
             // A fixed format with 4 integer and 4 decimal digits; for example, -3.5 becomes
             // "-0003.5000".
             String retVal = coordVal.ToString( "0000.0000" );
@@ -351,7 +346,7 @@ namespace FunctionDrawing
         {
             // The same inversion as for X, with the inverse factor applied so that the Y reading
             // matches the flipped axis.
-            Double coordVal = (Double)( inverseFactor * y - originY ) / ( drawScreen.Height / scaleY ) - inverseFactor * scaleY / 2.0;
+            Double coordVal = ( inverseFactor * y - originY ) / ( drawScreen.Height / scaleY ) - inverseFactor * scaleY / 2.0;
             String retVal = coordVal.ToString( "0000.0000" );
 
             if ( coordVal.ToString()[0] != '-' )
@@ -533,13 +528,13 @@ namespace FunctionDrawing
             // The visible span shrinks in the same ratio as box to screen. For example, a
             // 100-pixel box on a 400-pixel screen turns scale 20 into 5. Abs covers drags made up
             // or left.
-            scaleX = Math.Abs( scaleX * (Double)zoomBox.Width / (Double)drawScreen.Width );
-            scaleY = Math.Abs( scaleY * (Double)zoomBox.Height / (Double)drawScreen.Height );
+            scaleX = Math.Abs( scaleX * zoomBox.Width / drawScreen.Width );
+            scaleY = Math.Abs( scaleY * zoomBox.Height / drawScreen.Height );
 
             // Shifts the origin so that the box centre becomes the screen centre: the old origin
             // less the centre's offset, both scaled to the new view by the box's unsigned size.
-            originX = (Int32)Math.Round( ( originX - ( (Double)zoomBox.X + 0.5 * zoomBox.Width - drawScreen.Width * 0.5 ) ) * (Double)drawScreen.Width / Math.Abs( zoomBox.Width ) );
-            originY = (Int32)Math.Round( ( originY - ( (Double)zoomBox.Y + 0.5 * zoomBox.Height - drawScreen.Height * 0.5 ) * inverseFactor ) * (Double)drawScreen.Height / Math.Abs( zoomBox.Height ) );
+            originX = (Int32)Math.Round( ( originX - ( zoomBox.X + 0.5 * zoomBox.Width - drawScreen.Width * 0.5 ) ) * drawScreen.Width / Math.Abs( zoomBox.Width ) );
+            originY = (Int32)Math.Round( ( originY - ( zoomBox.Y + 0.5 * zoomBox.Height - drawScreen.Height * 0.5 ) * inverseFactor ) * drawScreen.Height / Math.Abs( zoomBox.Height ) );
             mouseState = MouseState.Nothing;
         }
 
