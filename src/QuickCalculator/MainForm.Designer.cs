@@ -37,7 +37,7 @@ namespace QuickCalculator
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.inputToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.steToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.angleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.degreeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.radianToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.decimalSignToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -215,7 +215,7 @@ namespace QuickCalculator
             // inputToolStripMenuItem
             // 
             this.inputToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.steToolStripMenuItem,
+            this.angleToolStripMenuItem,
             this.decimalSignToolStripMenuItem,
             this.autocompletionToolStripMenuItem,
             this.intelliKeyboardToolStripMenuItem});
@@ -223,14 +223,14 @@ namespace QuickCalculator
             this.inputToolStripMenuItem.Size = new System.Drawing.Size(47, 20);
             this.inputToolStripMenuItem.Text = "&Input";
             // 
-            // steToolStripMenuItem
+            // angleToolStripMenuItem
             // 
-            this.steToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.angleToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.degreeToolStripMenuItem,
             this.radianToolStripMenuItem});
-            this.steToolStripMenuItem.Name = "steToolStripMenuItem";
-            this.steToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
-            this.steToolStripMenuItem.Text = "&Angle";
+            this.angleToolStripMenuItem.Name = "angleToolStripMenuItem";
+            this.angleToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.angleToolStripMenuItem.Text = "&Angle";
             // 
             // degreeToolStripMenuItem
             // 
@@ -356,7 +356,7 @@ namespace QuickCalculator
             this.roundToolStripTextBox.Name = "roundToolStripTextBox";
             this.roundToolStripTextBox.Size = new System.Drawing.Size(100, 23);
             this.roundToolStripTextBox.Text = "10";
-            this.roundToolStripTextBox.TextChanged += new System.EventHandler(this.toolStripTextBox1_TextChanged);
+            this.roundToolStripTextBox.TextChanged += new System.EventHandler(this.roundToolStripTextBox_TextChanged);
             // 
             // writeLogToolStripMenuItem
             // 
@@ -867,7 +867,7 @@ namespace QuickCalculator
             this.delVarToolStripMenuItem.Name = "delVarToolStripMenuItem";
             this.delVarToolStripMenuItem.Size = new System.Drawing.Size(265, 22);
             this.delVarToolStripMenuItem.Text = "&Delete all variables";
-            this.delVarToolStripMenuItem.Click += new System.EventHandler(this.deleteVariableToolStripMenuItem_Click);
+            this.delVarToolStripMenuItem.Click += new System.EventHandler(this.deleteAllVariablesToolStripMenuItem_Click);
             // 
             // printAllVarsToolStripMenuItem
             // 
@@ -1220,7 +1220,7 @@ namespace QuickCalculator
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem inputToolStripMenuItem;
-        private ToolStripMenuItem steToolStripMenuItem;
+        private ToolStripMenuItem angleToolStripMenuItem;
         private ToolStripMenuItem degreeToolStripMenuItem;
         private ToolStripMenuItem radianToolStripMenuItem;
         private ToolStripMenuItem autocompletionToolStripMenuItem;

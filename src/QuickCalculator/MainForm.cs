@@ -12,15 +12,14 @@ namespace QuickCalculator
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Despite the name, this 8.25 size is the one Switch_To_Multiline applies, so multiline
-        /// scripts show in a small monospace font.
+        /// The size Switch_To_Multiline applies, so multiline scripts show in a small monospace
+        /// font.
         /// </summary>
-        const float rtbInputBigFontSize = 8.25f;
+        const float rtbInputSmallFontSize = 8.25f;
         /// <summary>
-        /// Despite the name, this 20.00 size is the one Switch_To_Singleline applies, giving the
-        /// one-line input its large font.
+        /// The size Switch_To_Singleline applies, giving the one-line input its large font.
         /// </summary>
-        const float rtbInputSmallFontSize = 20.00f;
+        const float rtbInputBigFontSize = 20.00f;
         // Windows
         public static frmDrawFunction frmDrawFct;
         public static Form frmAbout;
@@ -71,11 +70,6 @@ namespace QuickCalculator
             Switch_To_Singleline();
             // Adjust interface
             MainForm_Resize(this, new EventArgs());
-        }
-
-        // Destructor
-        ~MainForm()
-        {
         }
 
         // Execute start up file
@@ -131,7 +125,7 @@ namespace QuickCalculator
             InitializeComponent();
 
             // Initialize state bar version
-            toolStripStatusLabelVersion.Text = "1.0.1.0";
+            toolStripStatusLabelVersion.Text = CalculationE.CalcGlobals.QCALCVERSION;
 
             // Default log
             writeLogToolStripMenuItem.PerformClick();
@@ -328,7 +322,7 @@ namespace QuickCalculator
         void Set_Output_Format(string[] args)
         {
             // The format is only reflected in the menu check marks here. The engine receives it
-            // through SetOutputFormat at the start of the next calculation.
+            // through Set_Engine_Output_Format at the start of the next calculation.
             if (args[0].StartsWith("dec", StringComparison.CurrentCultureIgnoreCase))
                 setOutputFormat(CalculationE.CalcEngine.OutputFormat.Decimal);
             else if (args[0].StartsWith("exp", StringComparison.CurrentCultureIgnoreCase))
@@ -370,11 +364,9 @@ namespace QuickCalculator
         // Copy double clicked list view result to input text box
         private void dgvRes_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            String text = "";
-
             // This reads the selected row rather than e.RowIndex. It relies on FullRowSelect with
             // MultiSelect off, and it throws if no row is selected.
-            text = dgvRes.SelectedRows[0].Cells[1].Value.ToString();
+            String text = dgvRes.SelectedRows[0].Cells[1].Value.ToString();
 
             // Copy text to multiline input
             if (multilineToolStripMenuItem.Checked)
@@ -434,7 +426,7 @@ namespace QuickCalculator
         }
 
         // Set the output format
-        void SetOutputFormat()
+        void Set_Engine_Output_Format()
         {
 
             // Only the first checked item in this order counts. setOutputFormat keeps exactly one
@@ -537,7 +529,7 @@ namespace QuickCalculator
 
             // The menu state is pushed to the engine before every run, because menu clicks only
             // change check marks.
-            SetOutputFormat();
+            Set_Engine_Output_Format();
 
             // Write input to script
             String[] script = Table_To_List();
@@ -764,7 +756,7 @@ namespace QuickCalculator
         private void Switch_To_Multiline()
         {
             multilineToolStripMenuItem.Checked = true;
-            rtbInput.Font = new Font(FontFamily.GenericMonospace, rtbInputBigFontSize);
+            rtbInput.Font = new Font(FontFamily.GenericMonospace, rtbInputSmallFontSize);
             rtbInput.Multiline = true;
             rtbInput.ScrollBars = RichTextBoxScrollBars.ForcedBoth;
             MainForm_Resize(this, new EventArgs());
@@ -774,7 +766,7 @@ namespace QuickCalculator
         private void Switch_To_Singleline()
         {
             multilineToolStripMenuItem.Checked = false;
-            rtbInput.Font = new Font(FontFamily.GenericMonospace, rtbInputSmallFontSize);
+            rtbInput.Font = new Font(FontFamily.GenericMonospace, rtbInputBigFontSize);
             rtbInput.Multiline = false;
             rtbInput.ScrollBars = RichTextBoxScrollBars.None;
             MainForm_Resize(this, new EventArgs());
@@ -910,45 +902,43 @@ namespace QuickCalculator
         // Insert phi number
         private void phiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Input_Str_Insertion(1.618033988749895.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.Phi.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
 
         // Insert earth gravity
         private void g981ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Input_Str_Insertion(9.80665.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.GravEarth.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
 
         // Insert speed of light  
         private void c3108ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Input_Str_Insertion(2.99792458e+08.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.LightSpeed.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
 
         // E-Field of vacuum
         private void eFieldToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Input_Str_Insertion(8.854187817620389e-12.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.ElField.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
 
         // Euler-Mascheroni
         private void eulerMascheroniToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Input_Str_Insertion(0.5772156649015329.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.EulerMascharoni.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
 
         // B-Field of vacuum
         private void bFieldToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Input_Str_Insertion(1.2566370614359173e-06.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.MagField.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
 
         // Electron charge
         private void elementaryChargeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The parentheses are needed so that ToString applies to the negative number; without
-            // them the minus would be applied to a string.
-            Input_Str_Insertion((-1.602177e-19).ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
+            Input_Str_Insertion(CalculationE.CalcGlobals.ElecCharge.ToString(CalculationE.CalcEngine.Get_Decimal_Sign().NumberFormat));
         }
         #endregion
         #region OPERATORS
@@ -1189,7 +1179,7 @@ namespace QuickCalculator
         #endregion
         #region VARIABLES
         // Delete variable
-        private void deleteVariableToolStripMenuItem_Click(object sender, EventArgs e)
+        private void deleteAllVariablesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Variable and function deletions do not touch the result list; the drop-down menus
             // are rebuilt each time they open.
@@ -1454,7 +1444,7 @@ namespace QuickCalculator
         }
 
         // Round to input validation
-        private void toolStripTextBox1_TextChanged(object sender, EventArgs e)
+        private void roundToolStripTextBox_TextChanged(object sender, EventArgs e)
         {
             // Runs on every keystroke in the rounding box, so an invalid value is replaced with 10
             // as soon as it is typed.
