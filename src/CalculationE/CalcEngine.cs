@@ -235,25 +235,21 @@ namespace CalculationE
             }
 
             // if
-            while (true)
+            if (inStr.StartsWith(IF, System.StringComparison.CurrentCultureIgnoreCase))
             {
-                if (inStr.StartsWith(IF, System.StringComparison.CurrentCultureIgnoreCase))
-                {
-                    return CtrlStructType.IF;
-                }
-                if (inStr.StartsWith(ELSEIF, System.StringComparison.CurrentCultureIgnoreCase))
-                {
-                    return CtrlStructType.ElseIf;
-                }
-                if (inStr.StartsWith(ELSE, System.StringComparison.CurrentCultureIgnoreCase))
-                {
-                    return CtrlStructType.Else;
-                }
-                if (inStr.StartsWith(ENDIF, System.StringComparison.CurrentCultureIgnoreCase))
-                {
-                    return CtrlStructType.EndIf;
-                }
-                break;
+                return CtrlStructType.IF;
+            }
+            if (inStr.StartsWith(ELSEIF, System.StringComparison.CurrentCultureIgnoreCase))
+            {
+                return CtrlStructType.ElseIf;
+            }
+            if (inStr.StartsWith(ELSE, System.StringComparison.CurrentCultureIgnoreCase))
+            {
+                return CtrlStructType.Else;
+            }
+            if (inStr.StartsWith(ENDIF, System.StringComparison.CurrentCultureIgnoreCase))
+            {
+                return CtrlStructType.EndIf;
             }
             return CtrlStructType.None;
         }

@@ -641,8 +641,7 @@ namespace CalculationE
                     throw new Exception("No factorial for negative numbers");
                 }
 
-                long lerg = Factorial(castedToLong);
-                crVal = Convert.ToDouble(lerg);
+                crVal = Convert.ToDouble(Factorial(castedToLong));
             }
             else if (fct.Index == Get_Fct_Index(stdFunctions[(int)StdFcts.ln]))//ln
             {
